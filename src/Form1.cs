@@ -817,7 +817,7 @@ namespace csmenuedt
 						break;
 					}
 				}
-				if (x!= -1) sl[i] = sl[i].Remove(x);
+				if (x!= -1) sl[i] = sl[i].Remove(x).TrimEnd();
 			}
 			//拼合		
 			foreach (string t in sl) s = s + t;
@@ -945,7 +945,7 @@ namespace csmenuedt
 				{
 					// The key is the 1-based position modulo 10: the ninth item gets "9", the
 					// tenth "0", and the eleventh "1" again.
-					目标文本=目标文本+"\""+(i+1)%10+"\" \""+nd.Text+"\"";
+					目标文本=目标文本+"\""+(i+1)%10+"\" \""+nd.Text;
 					目标文本=目标文本+(uset.弹出标记&&(!nd.Text.EndsWith(" >"))?" >\"":"\"");
 					if(!uset.左括号紧随)
 						目标文本=目标文本+"\n"+s;
@@ -967,9 +967,9 @@ namespace csmenuedt
 		private string 生成文本()
 		{
 			// Each line of a multi-line note gets its own // prefix.
-			string res=uset.用户注释启用?"//"+uset.用户注释.Replace("\r\n","\r\n//")+'\n':"";
+			string res=uset.用户注释启用?"//"+uset.用户注释.Replace("\r\n","\n//")+'\n':"";
 			if(uset.系统注释启用)
-				res=res+"//"+uset.系统注释.Replace("\r\n","\r\n//")+'\n';
+				res=res+"//"+uset.系统注释.Replace("\r\n","\n//")+'\n';
 			if(uset.用户注释启用||uset.系统注释启用)
 				res=res+'\n';
 			遍历结点(ref res,null, 0);
@@ -1009,6 +1009,8 @@ namespace csmenuedt
 			treeView1.DataBindings.Add("BackColor",uset,"Tree_BkClr");
 			statusStrip1.DataBindings.Add("BackColor",uset,"Form_BkClr");			
 			button6.DataBindings.Add("Enabled",textBox2,"Enabled");
+			// Mono's bindings miss the settings' PropertyChanged, so the bound colours are read again here.
+			uset.PropertyChanged+=delegate{foreach(Binding b in treeView1.DataBindings)b.ReadValue();foreach(Binding b in statusStrip1.DataBindings)b.ReadValue();};
 			toolStripStatusLabel2.Text = "";
 			if (uset.AutoOpen && uset.LastClose != "")打开最近();
 			// A missing command library file is taken to mean first run.
@@ -1267,7 +1269,7 @@ namespace csmenuedt
 
 		private void button4_Click(object sender, System.EventArgs e)
 		{
-			String f = uset.CSPath+"\\cstrike.exe ";
+			String f = uset.CSPath+"\\cstrike.exe";
 			try {
 				Process.Start(f,uset.运行参数);
 			}

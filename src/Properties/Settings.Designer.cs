@@ -6,10 +6,14 @@ namespace csmenuedt.Properties {
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         public Settings() {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
         }
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
         }
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+            // Mono writes a setting that still holds its default as an empty value; assigning each
+            // value to itself makes it written as it is.
+            foreach (global::System.Configuration.SettingsPropertyValue v in this.PropertyValues) v.PropertyValue = v.PropertyValue;
         }
         public static Settings Default {
             get {
