@@ -1444,23 +1444,23 @@ namespace csmenuedt
 			////////////以下复制粘贴菜单的实现，注意为了和剪切板配合使用///////////
 		private void 移动至此结点上面ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// contextMenuStrip2 is shown on the form after a node drag and on treeView1 for paste,
-			// so SourceControl tells a move from a paste.
-			if(contextMenuStrip2.SourceControl ==this)			
+			// contextMenuStrip2 follows a node drag, which sets 原结点, or a paste, which clears it,
+			// so 原结点 tells a move from a paste (Mono leaves SourceControl unset).
+			if(原结点!=null)			
 				移动结点(0);	
 			else 粘贴结点(0);
 		}
 
 		private void 移至此结点下面ToolStripMenuItem_Click(object sender, EventArgs e)
 		{	
-			if(contextMenuStrip2.SourceControl ==this)
+			if(原结点!=null)
 				移动结点(1);	
 			else 粘贴结点(1);
 		}
 
 		private void 作为此结点下属ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if(contextMenuStrip2.SourceControl ==this)
+			if(原结点!=null)
 				移动结点(2);	
 			else 粘贴结点(2);
 		}		
@@ -1536,6 +1536,7 @@ namespace csmenuedt
 		{
             System.Windows.Forms.TreeNode n = treeView1.SelectedNode;
             if (n == null) { this.label1.Text = "未选中任何结点作为粘贴的目标位置!"; return; }
+            原结点 = null;
             Rectangle r = treeView1.SelectedNode.Bounds;
 			//右键菜单项
 			上_tn.Text="贴至此结点上方";

@@ -138,6 +138,20 @@ namespace csmenuedt.Tests
 		}
 
 		[Fact]
+		public void MenuAfterANodeDragMovesTheDraggedNode()
+		{
+			调用(f, "解析文本", 样本);
+			TreeNode P = 树图.Nodes[0], Q = 树图.Nodes[1];
+			树图.SelectedNode = Q;
+			调用(f, "复制tn_Click", null, null);
+			//as treeView1_DragDrop leaves them when Q is dropped on L
+			设(f, "原结点", Q);
+			设(f, "目标结点", P.Nodes[0]);
+			调用(f, "移至此结点下面ToolStripMenuItem_Click", null, null);
+			Assert.Equal("P{L=cmd,Q=q}", 树(树图.Nodes));
+		}
+
+		[Fact]
 		public void BackupWritesADatedCopyUnderTheProgramFolder()
 		{
 			Form1.程序目录 = 临时目录();

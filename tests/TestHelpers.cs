@@ -29,6 +29,10 @@ namespace csmenuedt.Tests
 		{
 			return (T)o.GetType().GetField(名, 全部).GetValue(o);
 		}
+		public static void 设(object o, string 名, object 值)
+		{
+			o.GetType().GetField(名, 全部).SetValue(o, 值);
+		}
 		//A tree as text: title=command for an item, title{...} for a popup.
 		public static string 树(TreeNodeCollection c)
 		{
