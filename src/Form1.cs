@@ -1161,7 +1161,10 @@ namespace csmenuedt
 		private void 恢复默认ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			if(MessageBox.Show("此操作将所有设置还原成出厂设置,你真的要这样吗?","恢复默认",MessageBoxButtons.OKCancel)==DialogResult.OK)
+			{
 				uset.Reset();
+				载入样式 (this);
+			}
 		}
 
 		private void 配色ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1195,8 +1198,7 @@ namespace csmenuedt
 					MessageBox.Show("打开文件:"+openFileDialog1.FileName+"失败,文件可能不存在或被保护!");
 					return;
 				}
-			toolStripStatusLabel2.Text=openFileDialog1.FileName;
-			if(uset.AutoBak) 备份(toolStripStatusLabel2.Text);
+			if(uset.AutoBak) 备份(openFileDialog1.FileName);
 			
 		}
 
@@ -1358,7 +1360,6 @@ namespace csmenuedt
 				MessageBox.Show("打开文件:"+uset.LastClose+"失败!","错误");
 				return;
 			}
-			toolStripStatusLabel2.Text=uset.LastClose;
 		}
 
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
@@ -1427,7 +1428,7 @@ namespace csmenuedt
 			// Only the first dropped file is used.
 			string t=s.GetValue(0).ToString();
             if (!t.ToLower().EndsWith(".txt")) { MessageBox.Show("菜单文件必须是文本文件*.txt!","错误");return; }			
-			if(打开(t))toolStripStatusLabel2.Text=t;
+			打开(t);
 		}
 		//区分文件拖放和结点拖放
 		private void treeView1_DragOver(object sender, System.Windows.Forms.DragEventArgs e)

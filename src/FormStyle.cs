@@ -178,6 +178,9 @@ namespace csmenuedt
 		//确定:存入设置,取消则不存
 		private void button1_Click(object sender, EventArgs e)
 		{
+			// Mono may not yet have taken a number typed into the box into Value: the number shown is stored.
+			decimal 缩进;
+			if(decimal.TryParse(numericUpDown1.Text,out 缩进))numericUpDown1.Value=Math.Max(numericUpDown1.Minimum,Math.Min(numericUpDown1.Maximum,缩进));
 			uset.缩进符=(int)numericUpDown1.Value;
 			uset.左括号紧随=checkBox1.Checked;
 			uset.同级空行=checkBox2.Checked;

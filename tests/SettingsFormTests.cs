@@ -48,7 +48,7 @@ namespace csmenuedt.Tests
 		{
 			FormStyle f = new FormStyle();
 			事件(f, "FormStyle_Load");
-			取<NumericUpDown>(f, "numericUpDown1").Value = -1;
+			取<NumericUpDown>(f, "numericUpDown1").Text = "-1";
 			取<CheckBox>(f, "checkBox1").Checked = true;
 			取<CheckBox>(f, "checkBox3").Checked = true;
 			取<TextBox>(f, "textBox1").Text = "one\ntwo";
