@@ -907,7 +907,7 @@ namespace csmenuedt
 				if (!m1.Success && !m2.Success) break;
 				// When both forms match, the one starting earlier is taken, so items keep file
 				// order.
-				if (m1.Index < m2.Index||!m2.Success)
+				if (m1.Success&&(m1.Index < m2.Index||!m2.Success))
 				{
 					解析结点(ref 指针结点,true,m1.Value);
 					i = m1.Index + m1.Length;
@@ -1221,7 +1221,7 @@ namespace csmenuedt
 				MessageBox.Show("好像尚未编辑任何项...", "提示");
 				return false;
 			}			
-			WriteAllText1(路径,生成文本());					
+			if(!WriteAllText1(路径,生成文本()))return false;					
 			return true;
 		}
 		private void 保存tn_Click(object sender, System.EventArgs e)
@@ -1247,7 +1247,7 @@ namespace csmenuedt
 			WriteAllText1(saveFileDialog1.FileName,生成文本());
 		}
 		//按照用户设定的编码方式保存文件
-		private void WriteAllText1(string path, string str)
+		private bool WriteAllText1(string path, string str)
 		{
 			try {
 				switch (uset.版本控制)
@@ -1258,7 +1258,8 @@ namespace csmenuedt
 					default	: File.WriteAllText(path, str); break;//with default encoding--UTF8 without BOM
 				}
 			}
-			catch (Exception) { MessageBox.Show(path+"可能该文件被写保护,请选择别的路径...", "保存失败"); }
+			catch (Exception) { MessageBox.Show(path+"可能该文件被写保护,请选择别的路径...", "保存失败"); return false; }
+			return true;
 		}
 
 		private void 系统设置Tn_Click(object sender, System.EventArgs e)
@@ -1433,9 +1434,10 @@ namespace csmenuedt
 		//区分文件拖放和结点拖放
 		private void treeView1_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			// Files dropped from outside show Copy; anything else is treated as a node move.
+			// Files dropped from outside show Copy, a dragged node shows Move, and anything else is refused.
 			if(e.Data.GetDataPresent(DataFormats.FileDrop))	e.Effect = DragDropEffects.Copy;
-			else e.Effect = DragDropEffects.Move;
+			else if(e.Data.GetDataPresent("System.Windows.Forms.TreeNode")) e.Effect = DragDropEffects.Move;
+			else e.Effect = DragDropEffects.None;
 		}
 
 		private void treeView1_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
@@ -1467,6 +1469,9 @@ namespace csmenuedt
 		}		
 		private void 移动结点(int pos)
 		{
+			// A node dropped on one of its own descendants stays put: the clone would land inside
+			// the subtree that the removal below deletes.
+			for (TreeNode n = 目标结点; n != null; n = n.Parent) if (n == 原结点) return;
 			复制结点(原结点, 目标结点, pos);
 			// A move is a clone placed at the target and then removal of the original, so the
 			// moved node is a new object.

@@ -19,10 +19,10 @@ namespace csmenuedt.Tests
 		public void OpenThenSaveWritesTextThatParsesBackIntoTheSameTree()
 		{
 			string d = 临时目录(), 原 = Path.Combine(d, "in.txt"), 新 = Path.Combine(d, "out.txt");
-			File.WriteAllText(原, "// a comment \"with quotes\"\r\n\"7\" \"Buy\"\r\n{\r\n\t\"3\" \"Pistols\"\r\n\t{\r\n\t\t\"5\" \"USP\" \"usp\" // trailing\r\n\t}\r\n\t\"9\" \"Ammo\" \"buyammo1\"\r\n}\r\n\"4\" \"Empty\" \"\"\r\n");
+			File.WriteAllText(原, "// a comment \"with quotes\"\r\n\"7\" \"Buy\"\r\n{\r\n\t\"3\" \"Pistols\"\r\n\t{\r\n\t\t\"5\" \"USP\" \"usp\" // trailing\r\n\t}\r\n\t\"9\" \"Ammo\" \"buyammo1\"\r\n}\r\n\"4\" \"Empty\" \"\"\r\n\"5\" \"Later\"\r\n{\r\n}\r\n");
 			Assert.True((bool)调用(f, "打开", 原));
 			Assert.Equal(原, 路径栏.Text);
-			Assert.Equal("Buy{Pistols{USP=usp},Ammo=buyammo1},Empty=", 树(树图.Nodes));
+			Assert.Equal("Buy{Pistols{USP=usp},Ammo=buyammo1},Empty=,Later=", 树(树图.Nodes));
 
 			Assert.True((bool)调用(f, "保存", 新));
 			string 文本 = File.ReadAllText(新);
@@ -148,6 +148,11 @@ namespace csmenuedt.Tests
 			设(f, "原结点", Q);
 			设(f, "目标结点", P.Nodes[0]);
 			调用(f, "移至此结点下面ToolStripMenuItem_Click", null, null);
+			Assert.Equal("P{L=cmd,Q=q}", 树(树图.Nodes));
+			//P dropped on its own child stays put
+			设(f, "原结点", P);
+			设(f, "目标结点", P.Nodes[1]);
+			调用(f, "作为此结点下属ToolStripMenuItem_Click", null, null);
 			Assert.Equal("P{L=cmd,Q=q}", 树(树图.Nodes));
 		}
 
